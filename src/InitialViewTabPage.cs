@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using foxit.pdf;
-using foxit.pdf.annots;
 
 namespace FoxitViewer.UI
 {
