@@ -54,7 +54,7 @@ namespace FoxitViewer.UI
                     messageBoxIcon = MessageBoxIcon.Question;
                     break;
                 case 3:
-                    messageBoxIcon = MessageBoxIcon.Error;
+                    messageBoxIcon = MessageBoxIcon.Information;
                     break;
                 default:
                     break;

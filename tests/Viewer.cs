@@ -57,11 +57,11 @@ namespace PdfViewer.Tests
         }
 
         /// <summary>
-        /// Runs action, clicking the button of the message box that it opens; returns its title.
+        /// Runs action, clicking the button of the message box that it opens; returns the box.
         /// </summary>
-        public static string Answer(string button, Action action)
+        public static Form Answer(string button, Action action)
         {
-            string shown = null;
+            Form shown = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
@@ -70,7 +70,7 @@ namespace PdfViewer.Tests
                 if (target == null)
                     return;
                 timer.Stop();
-                shown = box.Text;
+                shown = box;
                 target.PerformClick();
             };
             timer.Start();
