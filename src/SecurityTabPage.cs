@@ -22,7 +22,7 @@ namespace FoxitViewer.UI
         //[UI]
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Button changeSecurityButton;
-        private System.Windows.Forms.ComboBox securityMothodComboBox;
+        private System.Windows.Forms.ComboBox securityMethodComboBox;
         private System.Windows.Forms.Label label1;
 
         private MainForm main_form_;
@@ -39,7 +39,7 @@ namespace FoxitViewer.UI
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label ownerPasswordValueLabel;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Label userPasswordValuelabel;
+        private System.Windows.Forms.Label userPasswordValueLabel;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label securityMethodValueLabel;
         private System.Windows.Forms.Label label10;
@@ -111,7 +111,7 @@ namespace FoxitViewer.UI
                     break;
             }
             // The combo box is disabled, so this text is for display only.
-            securityMothodComboBox.Text = encryptType; 
+            securityMethodComboBox.Text = encryptType; 
 
             PDFDoc.PasswordType passwordType = pdfDoc.GetPasswordType();
             string passwordTypeString = "";
@@ -138,12 +138,12 @@ namespace FoxitViewer.UI
             // both at "None".
             if (passwordType == PDFDoc.PasswordType.e_PwdUser)
             {
-                userPasswordValuelabel.Text = "Yes";
+                userPasswordValueLabel.Text = "Yes";
                 ownerPasswordValueLabel.Text = "No";
             }
             else if (passwordType == PDFDoc.PasswordType.e_PwdOwner)
             {
-                userPasswordValuelabel.Text = "No";
+                userPasswordValueLabel.Text = "No";
                 ownerPasswordValueLabel.Text = "Yes";
             }
 
@@ -183,12 +183,12 @@ namespace FoxitViewer.UI
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.securityMothodComboBox = new System.Windows.Forms.ComboBox();
+            this.securityMethodComboBox = new System.Windows.Forms.ComboBox();
             this.changeSecurityButton = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.securityMethodValueLabel = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.userPasswordValuelabel = new System.Windows.Forms.Label();
+            this.userPasswordValueLabel = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.ownerPasswordValueLabel = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
@@ -209,7 +209,7 @@ namespace FoxitViewer.UI
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.changeSecurityButton);
-            this.groupBox1.Controls.Add(this.securityMothodComboBox);
+            this.groupBox1.Controls.Add(this.securityMethodComboBox);
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new System.Drawing.Point(23, 25);
             this.groupBox1.Name = "groupBox1";
@@ -227,14 +227,14 @@ namespace FoxitViewer.UI
             this.label1.Text = "Security Method:";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // securityMothodComboBox
+            // securityMethodComboBox
             // 
-            this.securityMothodComboBox.Enabled = false;
-            this.securityMothodComboBox.FormattingEnabled = true;
-            this.securityMothodComboBox.Location = new System.Drawing.Point(126, 34);
-            this.securityMothodComboBox.Name = "securityMothodComboBox";
-            this.securityMothodComboBox.Size = new System.Drawing.Size(170, 20);
-            this.securityMothodComboBox.TabIndex = 2;
+            this.securityMethodComboBox.Enabled = false;
+            this.securityMethodComboBox.FormattingEnabled = true;
+            this.securityMethodComboBox.Location = new System.Drawing.Point(126, 34);
+            this.securityMethodComboBox.Name = "securityMethodComboBox";
+            this.securityMethodComboBox.Size = new System.Drawing.Size(170, 20);
+            this.securityMethodComboBox.TabIndex = 2;
             // 
             // changeSecurityButton
             // 
@@ -260,7 +260,7 @@ namespace FoxitViewer.UI
             this.groupBox2.Controls.Add(this.label7);
             this.groupBox2.Controls.Add(this.ownerPasswordValueLabel);
             this.groupBox2.Controls.Add(this.label5);
-            this.groupBox2.Controls.Add(this.userPasswordValuelabel);
+            this.groupBox2.Controls.Add(this.userPasswordValueLabel);
             this.groupBox2.Controls.Add(this.label3);
             this.groupBox2.Controls.Add(this.securityMethodValueLabel);
             this.groupBox2.Controls.Add(this.label10);
@@ -289,14 +289,14 @@ namespace FoxitViewer.UI
             this.label10.Text = "Security Method:";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // userPasswordValuelabel
+            // userPasswordValueLabel
             // 
-            this.userPasswordValuelabel.Location = new System.Drawing.Point(141, 73);
-            this.userPasswordValuelabel.Name = "userPasswordValuelabel";
-            this.userPasswordValuelabel.Size = new System.Drawing.Size(236, 21);
-            this.userPasswordValuelabel.TabIndex = 21;
-            this.userPasswordValuelabel.Text = "None";
-            this.userPasswordValuelabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.userPasswordValueLabel.Location = new System.Drawing.Point(141, 73);
+            this.userPasswordValueLabel.Name = "userPasswordValueLabel";
+            this.userPasswordValueLabel.Size = new System.Drawing.Size(236, 21);
+            this.userPasswordValueLabel.TabIndex = 21;
+            this.userPasswordValueLabel.Text = "None";
+            this.userPasswordValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label3
             // 

@@ -7,7 +7,7 @@ namespace PdfViewer.Tests
     {
         internal static readonly string[] Labels =
         {
-            "securityMothodComboBox", "securityMethodValueLabel", "userPasswordValuelabel", "ownerPasswordValueLabel",
+            "securityMethodComboBox", "securityMethodValueLabel", "userPasswordValueLabel", "ownerPasswordValueLabel",
             "printValueLabel", "modifyDocumentValueLabel", "fillinFormsValueLabel", "contentExtractionValueLabel",
             "documentAssemblyValueLabel"
         };
