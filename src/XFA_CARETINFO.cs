@@ -13,7 +13,7 @@ namespace FoxitViewer.UI
         public int page_index; /**< Zero-based page number. */
         public bool is_visible; /**< Value indicating the caret is visible or not. */
         public RectF anchor_rect; /**< The rectangle for the caret. Note that it's in the PDF system. */
-        public bool is_horizonal; /**< Value indicating Caret's orientation: TRUE means a horizontal caret, while FALSE means a vertical caret. */
+        public bool is_horizontal; /**< Value indicating Caret's orientation: TRUE means a horizontal caret, while FALSE means a vertical caret. */
 
         /// <summary>
         /// A struct constructor must assign every field. anchor_rect starts null, so callers must
@@ -23,7 +23,7 @@ namespace FoxitViewer.UI
         {
             this.is_visible = false;
             this.page_index = new_page_index;
-            this.is_horizonal = false;
+            this.is_horizontal = false;
             this.anchor_rect = null;
         }
     }
