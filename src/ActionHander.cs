@@ -143,8 +143,7 @@ namespace FoxitViewer.UI
         /// </summary>
         public override IdentityProperties GetIdentityProperties()
         {
-            IdentityProperties identityProps = new IdentityProperties("Sample Corp", "jane.doe@mail.example", "jdoe", "Jane Doe");
-            return identityProps;
+            return new IdentityProperties("Sample Corp", "jane.doe@mail.example", "jdoe", "Jane Doe");
         }
 
         public override ActionCallback.Language GetLanguage()
