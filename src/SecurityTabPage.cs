@@ -149,21 +149,21 @@ namespace FoxitViewer.UI
 
             // Each permission counts as granted only when all of its flag bits are set in the
             // mask.
-            PDFDoc.UserPermissions nPermission = (PDFDoc.UserPermissions)(pdfDoc.GetUserPermissions());
-            printValueLabel.Text = ((int)nPermission & (int)PDFDoc.UserPermissions.e_PermPrint) == (int)PDFDoc.UserPermissions.e_PermPrint ? "Allowed" : "None";
+            int nPermission = pdfDoc.GetUserPermissions();
+            printValueLabel.Text = (nPermission & (int)PDFDoc.UserPermissions.e_PermPrint) == (int)PDFDoc.UserPermissions.e_PermPrint ? "Allowed" : "None";
             // This runs after the plain print test, so it overrides that result. It also replaces
             // "None" when only the high-resolution bit is set.
-            if (((int)nPermission & (int)PDFDoc.UserPermissions.e_PermPrintHigh) == (int)PDFDoc.UserPermissions.e_PermPrintHigh)
+            if ((nPermission & (int)PDFDoc.UserPermissions.e_PermPrintHigh) == (int)PDFDoc.UserPermissions.e_PermPrintHigh)
             {
                 printValueLabel.Text = "High Resolution Print";
             }
 
             // An owner password shows these four as "Allowed" whatever the mask says. Printing
             // gets no such override and always follows the mask.
-            modifyDocumentValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || (((int)nPermission & (int)PDFDoc.UserPermissions.e_PermModify) == (int)PDFDoc.UserPermissions.e_PermModify) ? "Allowed" : "None";
-            fillinFormsValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || (((int)nPermission & (int)PDFDoc.UserPermissions.e_PermFillForm) == (int)PDFDoc.UserPermissions.e_PermFillForm) ? "Allowed" : "None";
-            contentExtractionValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || (((int)nPermission & (int)PDFDoc.UserPermissions.e_PermExtract) == (int)PDFDoc.UserPermissions.e_PermExtract) ? "Allowed" : "None";
-            documentAssemblyValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || (((int)nPermission & (int)PDFDoc.UserPermissions.e_PermAssemble) == (int)PDFDoc.UserPermissions.e_PermAssemble) ? "Allowed" : "None";
+            modifyDocumentValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || ((nPermission & (int)PDFDoc.UserPermissions.e_PermModify) == (int)PDFDoc.UserPermissions.e_PermModify) ? "Allowed" : "None";
+            fillinFormsValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || ((nPermission & (int)PDFDoc.UserPermissions.e_PermFillForm) == (int)PDFDoc.UserPermissions.e_PermFillForm) ? "Allowed" : "None";
+            contentExtractionValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || ((nPermission & (int)PDFDoc.UserPermissions.e_PermExtract) == (int)PDFDoc.UserPermissions.e_PermExtract) ? "Allowed" : "None";
+            documentAssemblyValueLabel.Text = passwordType == PDFDoc.PasswordType.e_PwdOwner || ((nPermission & (int)PDFDoc.UserPermissions.e_PermAssemble) == (int)PDFDoc.UserPermissions.e_PermAssemble) ? "Allowed" : "None";
         }
 
 
