@@ -26,7 +26,7 @@ namespace FoxitViewer.UI
         /// <summary>
         /// Set the class <c>MainForm</c> into the class <c>InitialViewTabPage</c> as a param.
         /// </summary>
-        /// <param name="main_form">the <c>MainFrame</c> object. </param>
+        /// <param name="main_form">the <c>MainForm</c> object. </param>
         public void SetHostedPage(MainForm main_form)
         {
             // Call this before the control's Load event, because Page_OnLoad is the only place in
@@ -35,7 +35,7 @@ namespace FoxitViewer.UI
         }
 
         /// <summary>
-        /// This event will triger when user click this page in the main frame, and update the control in the page.
+        /// This event will trigger when user click this page in the main frame, and update the control in the page.
         /// </summary>
         /// <param name="sender">the sender object. </param>
         /// <param name="e">Event object detailed description. </param>
@@ -52,7 +52,7 @@ namespace FoxitViewer.UI
             /*
             * This tabPage will bind the active child form automatically.
             * Get CPDFReaderDoc object from MainForm object firstly. CPDFReaderDoc instance includes a Foxit PDF SDK pdf.PDFDoc object.
-            * Use this PDFDoc object to create pdf.DocViewerPrefs object, then get the infomation of the active pdf.PDFDoc object via pdf.DocViewerPrefs object.
+            * Use this PDFDoc object to create pdf.DocViewerPrefs object, then get the information of the active pdf.PDFDoc object via pdf.DocViewerPrefs object.
             */
             if (null == this.main_form_)
             {
